@@ -65,7 +65,7 @@ public partial class Preferences_edit_paymenttype : System.Web.UI.Page, IRequire
             this.GetSkipPrice();
             if (Request.QueryString["action"] != null && Request.QueryString["action"] != "")
             {
-                this.action = Request.QueryString["action"].ToString();
+                this.action = Request.QueryString["action"];
             }
 
             CheckColumn();
@@ -127,8 +127,7 @@ public partial class Preferences_edit_paymenttype : System.Web.UI.Page, IRequire
 
     public DataTable GetPayType(int id)
     {
-        DataTable dt = this.objDB.List("SELECT * FROM paytype WHERE TypeID=" + id.ToString() + ";", this.objCon);
-        return dt;
+        return this.objDB.List("SELECT * FROM paytype WHERE TypeID=" + id.ToString() + ";", this.objCon);
     }
 
     /// <summary>
@@ -291,7 +290,7 @@ public partial class Preferences_edit_paymenttype : System.Web.UI.Page, IRequire
             }
 
             // Do configuration for EDCType==20 QR Payment
-            if (pt.Rows[0]["EDCType"].ToString() == 20.ToString())
+            if (pt.Rows[0]["EDCType"].ToString() == "20")
             {
                 this.GetQRPaymentConfigIntoControl();
             }
@@ -443,8 +442,7 @@ public partial class Preferences_edit_paymenttype : System.Web.UI.Page, IRequire
         this.ddl_EDCType.DataValueField = "EDCTypeID";
         try
         {
-            string sql = "";
-            sql = "Select EDCTypeID, EDCTypeName From EDC_TypeName Where Deleted = 0 UNION Select 0, '-- No Select --' as EDCTypeName  Order By EDCTypeID ";
+            string sql = "Select EDCTypeID, EDCTypeName From EDC_TypeName Where Deleted = 0 UNION Select 0, '-- No Select --' as EDCTypeName  Order By EDCTypeID ";
 
             DataTable dataList = this.objDB.List(sql, this.objCon);
 
@@ -862,9 +860,7 @@ public partial class Preferences_edit_paymenttype : System.Web.UI.Page, IRequire
     /// </summary>
     public void GoToAddUpdateFunction()
     {
-        string s = this.tb_PayTypeName.Text;
-        string s2 = s;
-        bool addUpdate = this.AddUpdatePayType(Convert.ToInt32(Request.QueryString["keyid"]), Convert.ToInt32(this.ddl_PayTypeGroup.SelectedValue), this.tb_PayTypeCode.Text.ToString(), s2, this.tb_DisplayName.Text.ToString(), Convert.ToDecimal(this.tb_PayTypeOrdering.Text.ToString()), Convert.ToDecimal(this.tb_Perc.Text.ToString()), Convert.ToInt32(this.rb_IsVat.SelectedValue), Convert.ToInt32(this.rb_IsRequire.SelectedValue), Convert.ToInt32(this.rb_IsStockOnly.SelectedValue), Convert.ToInt32(this.rb_IsPrintReceipt.SelectedValue), Convert.ToInt32(this.rb_Drawer.SelectedValue), Convert.ToInt32(this.ddl_EDCType.SelectedValue), this.txtQRPaymentCode.Text, int.Parse(this.optQRPaymentInquiry.SelectedItem.Value.ToString()), Convert.ToInt32(this.ddl_ConvertTo.SelectedValue), this.rb_IsStockOnly.SelectedValue == "1" ? Convert.ToInt32(this.ddl_AdjustExcessPrice.SelectedValue) : Convert.ToInt32(this.ddl_AdjustmentToPayType.SelectedValue), Convert.ToInt32(this.rb_DisplayInReceipt.SelectedValue), Convert.ToDecimal(this.tb_DefaultPayAmount.Text.ToString()), Convert.ToInt32(this.rb_IsFixPayment.SelectedValue), Convert.ToDecimal(this.tb_MinimumPayAmount.Text.ToString()), Convert.ToDecimal(this.tb_MaximumPayAmount.Text.ToString()), Convert.ToInt32(this.ddl_ExcludeVatServiceCharge.SelectedValue), Convert.ToInt32(this.ddl_ExcessPrice.SelectedValue), Convert.ToInt32(this.ddl_OtherReceiptPrinter.SelectedValue), Convert.ToInt32(this.rb_PrintSignature.SelectedValue), Convert.ToInt32(this.rb_Rounding.SelectedValue), this.tb_ReceiptCopy.Text.ToString(), this.rb_IncludeEndDay.SelectedValue, Convert.ToInt32(this.ddl_GroupSamePaytype.SelectedValue), Convert.ToInt32(this.ddl_DefaultCcType.SelectedValue), Convert.ToInt32(this.ddl_DefaultBankName.SelectedValue), Convert.ToInt32(this.rb_CashChange.SelectedValue), Convert.ToInt32(this.rb_RequireAuthorize.SelectedValue), this.objCon);
+        bool addUpdate = this.AddUpdatePayType(Convert.ToInt32(Request.QueryString["keyid"]), Convert.ToInt32(this.ddl_PayTypeGroup.SelectedValue), this.tb_PayTypeCode.Text, this.tb_PayTypeName.Text, this.tb_DisplayName.Text, Convert.ToDecimal(this.tb_PayTypeOrdering.Text), Convert.ToDecimal(this.tb_Perc.Text), Convert.ToInt32(this.rb_IsVat.SelectedValue), Convert.ToInt32(this.rb_IsRequire.SelectedValue), Convert.ToInt32(this.rb_IsStockOnly.SelectedValue), Convert.ToInt32(this.rb_IsPrintReceipt.SelectedValue), Convert.ToInt32(this.rb_Drawer.SelectedValue), Convert.ToInt32(this.ddl_EDCType.SelectedValue), this.txtQRPaymentCode.Text, int.Parse(this.optQRPaymentInquiry.SelectedItem.Value), Convert.ToInt32(this.ddl_ConvertTo.SelectedValue), this.rb_IsStockOnly.SelectedValue == "1" ? Convert.ToInt32(this.ddl_AdjustExcessPrice.SelectedValue) : Convert.ToInt32(this.ddl_AdjustmentToPayType.SelectedValue), Convert.ToInt32(this.rb_DisplayInReceipt.SelectedValue), Convert.ToDecimal(this.tb_DefaultPayAmount.Text), Convert.ToInt32(this.rb_IsFixPayment.SelectedValue), Convert.ToDecimal(this.tb_MinimumPayAmount.Text), Convert.ToDecimal(this.tb_MaximumPayAmount.Text), Convert.ToInt32(this.ddl_ExcludeVatServiceCharge.SelectedValue), Convert.ToInt32(this.ddl_ExcessPrice.SelectedValue), Convert.ToInt32(this.ddl_OtherReceiptPrinter.SelectedValue), Convert.ToInt32(this.rb_PrintSignature.SelectedValue), Convert.ToInt32(this.rb_Rounding.SelectedValue), this.tb_ReceiptCopy.Text, this.rb_IncludeEndDay.SelectedValue, Convert.ToInt32(this.ddl_GroupSamePaytype.SelectedValue), Convert.ToInt32(this.ddl_DefaultCcType.SelectedValue), Convert.ToInt32(this.ddl_DefaultBankName.SelectedValue), Convert.ToInt32(this.rb_CashChange.SelectedValue), Convert.ToInt32(this.rb_RequireAuthorize.SelectedValue), this.objCon);
         if (addUpdate)
         {
             ScriptManager.RegisterStartupScript(this, this.GetType(), "setLocationHref", "setLocationHref();", true);
