@@ -96,7 +96,7 @@ public partial class Preferences_edit_paymenttype : System.Web.UI.Page, IRequire
             DataTable dt = this.objDB.List("SELECT * FROM property;", this.objCon);
             if (dt.Rows.Count > 0)
             {
-                this.currentcyName = dt.Rows[0]["CurrencyName"].ToString();
+                this.currencyName = dt.Rows[0]["CurrencyName"].ToString();
                 this.pageHeadOrBranch = dt.Rows[0]["HeadOrBranch"].ToString();
                 this.formatQty = dt.Rows[0]["QtyFormat"].ToString();
                 this.formatCurrency = dt.Rows[0]["CurrencyFormat"].ToString();
@@ -478,7 +478,7 @@ public partial class Preferences_edit_paymenttype : System.Web.UI.Page, IRequire
         }
     }
 
-    #region "QR Payment COnfiguration"
+    #region "QR Payment Configuration"
     private void GetQRPaymentConfigIntoControl()
     {
         string sqlGet = "Select * From PayType_QRPaymentConfig Where PayTypeID = " + this.payTypeId.ToString();
@@ -547,10 +547,10 @@ public partial class Preferences_edit_paymenttype : System.Web.UI.Page, IRequire
         this.ddl_GroupSamePaytype.DataValueField = "GroupID";
         try
         {
-            DataTable PayTypeGroup = this.objDB.List("SELECT * FROM PayType_GroupPaymentDescription;", this.objCon);
-            if (PayTypeGroup.Rows.Count > 0)
+            DataTable groupPaymentDescription = this.objDB.List("SELECT * FROM PayType_GroupPaymentDescription;", this.objCon);
+            if (groupPaymentDescription.Rows.Count > 0)
             {
-                this.ddl_GroupSamePaytype.DataSource = PayTypeGroup;
+                this.ddl_GroupSamePaytype.DataSource = groupPaymentDescription;
                 this.ddl_GroupSamePaytype.DataBind();
             }
             else
@@ -650,7 +650,7 @@ public partial class Preferences_edit_paymenttype : System.Web.UI.Page, IRequire
         string sqlExtendUpdate;
         int maxID = 100;
         int payTypeIdChange = PayTypeID;
-        bool feature;
+        bool addOtherReceiptDocType;
         bool success = false;
 
         MySqlTransaction objTran = objCnn.BeginTransaction(IsolationLevel.Serializable);
@@ -757,11 +757,11 @@ public partial class Preferences_edit_paymenttype : System.Web.UI.Page, IRequire
 
             if (IsOtherReceipt > 0)
             {
-                feature = true;
+                addOtherReceiptDocType = true;
             }
             else
             {
-                feature = false;
+                addOtherReceiptDocType = false;
             }
         }
         else // Edit PayType
@@ -772,16 +772,16 @@ public partial class Preferences_edit_paymenttype : System.Web.UI.Page, IRequire
                 payType = this.objDB.List(sqlCommand, objCnn);
                 if (payType.Rows.Count == 0)
                 {
-                    feature = true;
+                    addOtherReceiptDocType = true;
                 }
                 else
                 {
-                    feature = false;
+                    addOtherReceiptDocType = false;
                 }
             }
             else
             {
-                feature = false;
+                addOtherReceiptDocType = false;
             }
         }
 
@@ -831,7 +831,7 @@ public partial class Preferences_edit_paymenttype : System.Web.UI.Page, IRequire
                 }
             }
 
-            if (feature)
+            if (addOtherReceiptDocType)
             {
                 if (PayTypeID == 0)
                 {
@@ -872,7 +872,8 @@ public partial class Preferences_edit_paymenttype : System.Web.UI.Page, IRequire
     }
 
     /// <summary>
-    /// Page_Unload /// </summary>
+    /// Page_Unload
+    /// </summary>
     /// <param name="sender">sender</param>
     /// <param name="e">e</param>
     protected void Page_Unload(object sender, EventArgs e)
@@ -986,9 +987,9 @@ public partial class Preferences_edit_paymenttype : System.Web.UI.Page, IRequire
     public string formatFullDateTime = string.Empty;
 
     /// <summary>
-    /// currentcyName
+    /// currencyName
     /// </summary>
-    public string currentcyName = string.Empty;
+    public string currencyName = string.Empty;
 
     /// <summary>
     /// nf
